@@ -56,6 +56,18 @@ namespace HoopDream.Tests
         }
 
         [Fact]
+        public void ASinglePlayerIsRankedWithZeroScores()
+        {
+            Store.Instance.Players.RemoveAt(2);
+            Store.Instance.Players.RemoveAt(1);
+            PlayerBuilder.Build();
+
+            var row = Assert.Single(PlayerBuilder.Table.Rows.Cast<RankRow>());
+            Assert.Equal("Ann", row.Name);
+            Assert.Equal(0m, row.AssistRank);
+        }
+
+        [Fact]
         public void TheFilterShowsTheRowsThatContainTheCriteria()
         {
             var form = new FormMain();

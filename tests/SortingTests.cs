@@ -20,8 +20,11 @@ namespace HoopDream.Tests
         public void AListSortsByAPropertyBothWays()
         {
             IBindingList list = new SortableBindingList<Player>(Players().ToList());
+            var resets = 0;
+            list.ListChanged += (s, e) => resets += e.ListChangedType == ListChangedType.Reset ? 1 : 0;
 
             list.ApplySort(Name, ListSortDirection.Ascending);
+            Assert.Equal(1, resets);
             Assert.Equal(new[] { "Ann", "Bo", "Cy" }, list.Cast<Player>().Select(p => p.Name));
             Assert.True(list.IsSorted);
             list.ApplySort(Name, ListSortDirection.Descending);

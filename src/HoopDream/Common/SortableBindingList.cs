@@ -34,6 +34,8 @@ namespace HoopDream.Common
 				var pc = new PropertyComparer<T>(prop, direction);
 				ls.Sort(pc);
 				_isSorted = true;
+				// Tells a bound grid to show the new order.
+				OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
 			}
 			else {
 				_isSorted = false;

@@ -234,8 +234,8 @@ namespace HoopDream.Gui.Builders
             // back to decimal.
             var sum = new decimal(values.Sum(d => Math.Pow(Convert.ToDouble(d) - Convert.ToDouble(avg), 2)));
             // Divides by count minus one, which makes this a sample deviation rather than a
-            // population one.
-            var output = new decimal(Math.Sqrt(Convert.ToDouble(sum)/checked(values.Count() - 1)));
+            // population one. A single value divides by 1 instead, so 0 / 0 cannot give NaN.
+            var output = new decimal(Math.Sqrt(Convert.ToDouble(sum)/Math.Max(checked(values.Count() - 1), 1)));
             // A spread of zero, when every player has the same value, is replaced by 1. The
             // division in Build then cannot divide by zero, and each score is just the distance
             // from the average, which is 0 for everyone.
