@@ -32,20 +32,16 @@ namespace HoopDream.Gui.Builders
             var Players = new List<PlayerViewModel>();
             foreach (var p in Common.Store.Instance.Players)
             {
-                var id = p.PlayerID;
                 var vm = new PlayerViewModel(p);
                 // This query is deferred; it is run when ToList is called below.
-                var rs = from x in Common.Store.Instance.Reports where x.PlayerID == id select x;
-                vm.Reports = rs;
+                vm.Reports = from x in Common.Store.Instance.Reports where x.PlayerID == p.PlayerID select x;
 
                 // Each report sets the one stat matching its ItemID. When a player has reports
                 // from several teams, TeamName ends up as the team of the last report processed.
                 vm.Reports.ToList().ForEach(x =>
                 {
-                    var teamId = x.TeamID;
                     // First throws if a report names a TeamID that is not in the store.
-                    var team = Common.Store.Instance.Teams.First(t => t.TeamID == teamId).Name;
-                    vm.TeamName = team;
+                    vm.TeamName = Common.Store.Instance.Teams.First(t => t.TeamID == x.TeamID).Name;
                     SetItemValues(vm, x);
                 });
 
