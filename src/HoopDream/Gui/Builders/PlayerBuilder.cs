@@ -55,7 +55,7 @@ namespace HoopDream.Gui.Builders
         {
             // On an empty list this returns before building anything, and Table keeps whatever
             // value it had before.
-            if ((Players == null) | (Players.Count <= 0)) return;
+            if (Players == null || Players.Count <= 0) return;
             var assistAverage = Players.Select(x => x.Assist).Average();
             var assistStandardDeviation = CalculateStandardDeviation(from x in Players select x.Assist);
             var reboundAverage = Players.Select(x => x.Rebound).Average();
@@ -231,11 +231,11 @@ namespace HoopDream.Gui.Builders
             var sum = new decimal(values.Sum(d => Math.Pow(Convert.ToDouble(d) - Convert.ToDouble(avg), 2)));
             // Divides by count minus one, which makes this a sample deviation rather than a
             // population one. A single value divides by 1 instead, so 0 / 0 cannot give NaN.
-            var output = new decimal(Math.Sqrt(Convert.ToDouble(sum)/Math.Max(checked(values.Count() - 1), 1)));
+            var output = new decimal(Math.Sqrt(Convert.ToDouble(sum)/Math.Max(values.Count() - 1, 1)));
             // A spread of zero, when every player has the same value, is replaced by 1. The
             // division in Build then cannot divide by zero, and each score is just the distance
             // from the average, which is 0 for everyone.
-            return Convert.ToDecimal((decimal.Compare(output, 0) > 0) ? output : 1);
+            return output > 0 ? output : 1;
         }
     }
 }
