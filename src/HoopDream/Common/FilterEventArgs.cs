@@ -5,7 +5,7 @@ namespace HoopDream.Common
 	/// <summary>
 	/// Carries which column a filter applies to and the criteria text; both stay null until set.
 	/// </summary>
-	internal class FilterEventArgs : System.EventArgs
+	internal class FilterEventArgs : EventArgs
 	{
 
 		#region constructors

@@ -1,12 +1,10 @@
 using Arkitech.Platform.Common;
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace HoopDream.Common
 {
-	public class SortableBindingList<T> : System.ComponentModel.BindingList<T>
+	public class SortableBindingList<T> : BindingList<T>
 	{
 		private bool _isSorted;
 
@@ -31,8 +29,7 @@ namespace HoopDream.Common
 			var ls = this.Items as List<T>;
 
 			if (ls != null) {
-				var pc = new PropertyComparer<T>(prop, direction);
-				ls.Sort(pc);
+				ls.Sort(new PropertyComparer<T>(prop, direction));
 				_isSorted = true;
 				// Tells a bound grid to show the new order.
 				OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
